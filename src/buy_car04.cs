@@ -1,0 +1,218 @@
+/*
+ * Offers one garage car for sale while another car's tag sits inside this object's trigger. Start
+ * drops the offer if PlayerPrefs already holds car04_purchased and picks Russian or English text
+ * from the system language. Update shows the panel with the price and enables the buy button only
+ * when money.money1 covers it. button_buy_car charges the price, records the purchase on
+ * menugarage and in PlayerPrefs, and destroys the offer.
+ */
+using UnityEngine;
+using UnityEngine.UI;
+
+public class buy_car04 : MonoBehaviour {
+
+	/// <summary>
+	/// Written only by the trigger callbacks; Update maps it to the panel's visibility every frame.
+	/// </summary>
+	private bool selectcar;
+	public float current_car_price;
+
+    public GameObject menugarageobject;
+    public GameObject Panel_buy_car;
+    public GameObject Panel_buy_car_button_buy;
+    public GameObject no_money_object;
+    public Text buy_car_text;
+	public Text no_money_text;
+    public Text price_car_text;
+	public Text buy_now_text;
+	private float language_nomber;
+
+	// Use this for initialization
+	void Start () {
+	
+		// Presence of the key alone marks the car as bought. The deferred Destroy lets the rest of
+		// Start run.
+		if(PlayerPrefs.HasKey("car04_purchased")==true){
+			Destroy(gameObject);
+		}
+
+
+		// Stores 1 for a Russian system language and 0 otherwise under the shared language key.
+		if(Application.systemLanguage == SystemLanguage.Russian){
+			language_nomber = 1;
+			PlayerPrefs.SetFloat("language", 1);
+		}else{
+			language_nomber = 0;
+			PlayerPrefs.SetFloat("language", 0);
+		}
+
+		if(language_nomber == 1){
+			buy_car_text.text = "Купить машину?";
+			buy_now_text.text = "Купить";	
+		}else {
+			buy_car_text.text = "Buy this car?";
+			buy_now_text.text = "Buy";
+		}
+
+
+
+
+	}
+
+
+
+
+
+
+	// Update is called once per frame
+	void Update () {
+	
+
+
+
+
+
+
+		if(selectcar ==true){
+			Panel_buy_car.SetActive(true);
+			price_car_text.text = current_car_price.ToString() + "";
+            // Re-checked each frame, so the buy button appears as soon as money.money1 reaches the
+            // price while a car stays parked.
+            if (money.money1 >= current_car_price) {
+
+		        no_money_text.text ="";
+
+                no_money_object.SetActive(false);
+
+                Panel_buy_car_button_buy.SetActive(true);
+            }else {
+                //Если денег недостаточно
+                no_money_object.SetActive(true);
+
+				if(language_nomber == 1){
+					no_money_text.text ="Нехватает денег";
+				}else{
+					no_money_text.text ="No money";
+				}
+
+                Panel_buy_car_button_buy.SetActive(false);
+            }
+
+		}else{
+			Panel_buy_car.SetActive(false);
+		}
+
+
+	}
+
+
+	public void button_buy_car(){
+		Debug.Log("yf;fk");
+
+		// Repeats the affordability check at click time. With money 1200 and a price of 1000, 200
+		// remains.
+		if(money.money1 >= current_car_price){
+			//Списываем деньги
+			money.money1 -= current_car_price;
+			//Покупаем машину
+            menugarageobject.GetComponent<menugarage>().purchased_car04 = true;
+			//Запоминаем, что машина куплена
+			PlayerPrefs.SetFloat("car04_purchased", 1);
+			//Запускаем таймер панели информирующий о покупке
+			menugarageobject.GetComponent<menugarage>().complete_panel_timer +=2;
+			//Закрываем панель покупкии
+			Panel_buy_car.SetActive(false);
+			Destroy(gameObject);
+		}else{
+		//Если денег недостаточно!!!
+		}
+
+
+
+
+		
+
+
+
+	}
+
+
+
+
+
+	/// <summary>
+	/// The car04 tag is absent, so only car01 to car03, car05 and car06 set the flag.
+	/// </summary>
+	void OnTriggerEnter(Collider other) {
+		//Проверка на название игрового объекта
+		if (other.CompareTag("car01")){
+		//Инициализация
+			selectcar = true;
+		}
+
+
+
+		if (other.CompareTag("car02")){
+		//Инициализация
+			selectcar = true;
+		}
+
+		if (other.CompareTag("car03")){
+		//Инициализация
+			selectcar = true;
+		}
+
+		if (other.CompareTag("car05")){
+		//Инициализация
+			selectcar = true;
+		}
+
+		if (other.CompareTag("car06")){
+		//Инициализация
+			selectcar = true;
+		}
+
+				
+
+
+
+
+	}
+
+
+
+
+
+
+
+	void OnTriggerExit(Collider other){
+		if (other.CompareTag("car01")){
+		//Инициализация
+			selectcar = false;
+		}
+
+
+		if (other.CompareTag("car02")){
+		//Инициализация
+			selectcar = false;
+		}
+
+		if (other.CompareTag("car03")){
+		//Инициализация
+			selectcar = false;
+		}
+
+		if (other.CompareTag("car05")){
+		//Инициализация
+			selectcar = false;
+		}
+
+		if (other.CompareTag("car06")){
+		//Инициализация
+			selectcar = false;
+		}
+
+
+	}
+	
+
+}
