@@ -1,6 +1,6 @@
 /*
  * Drives the player camera by switching among three camera scripts on this object: SmoothFollow
- * for the chase view, cabina_camera for the cockpit view, and MouseOrbit, which no branch here
+ * for the chase view, cabina_camera for the cockpit view, and RCCCameraOrbit, which no branch here
  * ever enables. Every frame, Update rewrites their targets from target and from
  * menugarage.car_selected, then enables one script according to cameraChangeCount.
  * button_change_view is the UI entry point that advances cameraChangeCount, while RCCCarChange
@@ -11,7 +11,7 @@ using UnityEngine;
 public class RCCCamManager : MonoBehaviour
 {
     private SmoothFollow cameraScript;
-    private MouseOrbit orbitScript;
+    private RCCCameraOrbit orbitScript;
     private cabina_camera cabina_camera;
     private Camera camera_view;
     public int cameraChangeCount;
@@ -32,7 +32,7 @@ public class RCCCamManager : MonoBehaviour
     private void Start()
     {
         this.cameraScript = base.GetComponent<SmoothFollow>();
-        this.orbitScript = base.GetComponent<MouseOrbit>();
+        this.orbitScript = base.GetComponent<RCCCameraOrbit>();
         this.cabina_camera = base.GetComponent<cabina_camera>();
         this.camera_view = base.GetComponent<Camera>();
     }
