@@ -52,6 +52,8 @@ public static class Scenes
         Obj("rotator_reclam", typeof(rotator_reclam));
         Obj("reclam_controller", typeof(reclam_controller));
         Obj("InAppManager", typeof(IAP.InAppManager));
+        GameObject camera = Obj("camera", typeof(Camera), typeof(AudioSource), typeof(SmoothFollow), typeof(RCCCameraOrbit), typeof(cabina_camera),
+            typeof(RCCCamManager), typeof(RCCCarChange), typeof(Layer_Distance), typeof(RCCEnterExitCamera), typeof(RCCCockpit_Camera), typeof(RCCWheel_Camera));
         for (int n = 1; n <= 6; n++)
         {
             GameObject car = Obj("car0" + n, typeof(Collider), typeof(AudioSource), typeof(RCCCarControllerV2), typeof(evacuation), Script("car_live0" + n));
@@ -61,8 +63,6 @@ public static class Scenes
             cabin.parent = car.transform;
             cabin.localPosition = new Vector3(0f, 1.2f, 0.3f);
         }
-        GameObject camera = Obj("camera", typeof(Camera), typeof(AudioSource), typeof(SmoothFollow), typeof(RCCCameraOrbit), typeof(cabina_camera),
-            typeof(RCCCamManager), typeof(RCCCarChange), typeof(Layer_Distance), typeof(RCCEnterExitCamera), typeof(RCCCockpit_Camera), typeof(RCCWheel_Camera));
         for (int n = 2; n <= 6; n++)
         {
             Obj("buy_car0" + n, typeof(Collider), Script("buy_car0" + n)).transform.position = new Vector3(n * 10f, 0f, 30f);
@@ -71,6 +71,8 @@ public static class Scenes
         {
             Obj("moneta" + n, typeof(Collider), typeof(moneta)).transform.position = new Vector3(0f, 0f, n * 20f);
         }
+        Obj("UI_gameover").SetActive(false);
+        Obj("PanelOptions").SetActive(false);
         Obj("zapravka", typeof(Collider)).tag = "zapravka";
         Obj("water", typeof(Collider)).tag = "water";
         Obj("stolb_RB_Destroy", typeof(Collider), typeof(stolb_RB_Destroy));
