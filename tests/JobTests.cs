@@ -173,8 +173,9 @@ public class JobTests : GameTest
         Drive();
         var camera = Find("camera");
         Assert.Equal("(10, 2, -8)", camera.transform.position.ToString());
-        Run("call camera button_change_view", "frames 1");
+        Run("call car01 button_evac", "call camera button_change_view", "frames 1");
         Assert.True(camera.GetComponent<cabina_camera>().enabled);
+        Assert.Equal(17.8f, camera.transform.eulerAngles.y, 2);
         Assert.False(camera.GetComponent<SmoothFollow>().enabled);
         Assert.Equal(Find("targetcabina01").transform.position.ToString(), camera.transform.position.ToString());
         Assert.Equal(40f, camera.GetComponent<Camera>().fieldOfView);
