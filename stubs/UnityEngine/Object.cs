@@ -127,8 +127,9 @@ namespace UnityEngine
         public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
         {
             bool received = false;
-            foreach (MonoBehaviour behaviour in components.OfType<MonoBehaviour>().Where(b => activeInHierarchy).ToArray())
-                received |= Player.Call(behaviour, methodName, value, out _);
+            if (activeInHierarchy)
+                foreach (MonoBehaviour behaviour in components.OfType<MonoBehaviour>().ToArray())
+                    received |= Player.Call(behaviour, methodName, value, out _);
             if (!received && options == SendMessageOptions.RequireReceiver)
                 Debug.Log("SendMessage " + methodName + " has no receiver on " + name + "!");
         }

@@ -59,10 +59,9 @@ namespace UnityEngine
                 b.started = true;
                 if (Call(b, "Start", null, out object result) && result is IEnumerator routine) routines.Add((b, routine));
             }
-            foreach (string message in new[] { "Update", "LateUpdate" })
-                foreach (MonoBehaviour b in live.Where(b => b.started && Runs(b))) Call(b, message, null, out _);
             GUI.labels.Clear();
-            foreach (MonoBehaviour b in live.Where(b => b.started && Runs(b))) Call(b, "OnGUI", null, out _);
+            foreach (string message in new[] { "Update", "LateUpdate", "OnGUI" })
+                foreach (MonoBehaviour b in live.Where(b => b.started && Runs(b))) Call(b, message, null, out _);
             foreach (string label in GUI.labels.Except(shownLabels)) Console.WriteLine("[GUI] " + label);
             shownLabels = new List<string>(GUI.labels);
             RunInvokes();
