@@ -1,7 +1,7 @@
 /*
  * The player's commands, one a line: taps on buttons, triggers and hits, touches, keys and axes,
- * what the Inspector sets, and a look at an object. An unknown object or command is reported and
- * the run goes on.
+ * what the Inspector sets, and a look at every object of a name. An unknown object or command, or a
+ * value that does not fit its field, is reported and the run goes on.
  */
 using System;
 using System.Collections;
@@ -52,14 +52,16 @@ public static class Commands
                     Set(Get(w[1]), w[2], w[3], w[4]);
                     break;
                 case "show":
-                    Show(Get(string.Join(" ", w.Skip(1))));
+                    string name = string.Join(" ", w.Skip(1));
+                    Get(name);
+                    foreach (GameObject go in Player.objects.Where(o => o.name == name).ToList()) Show(go);
                     break;
                 default:
                     Console.WriteLine("unknown command: " + w[0]);
                     break;
             }
         }
-        catch (Exception e) when (e is ArgumentException || e is FormatException || e is IndexOutOfRangeException)
+        catch (Exception e) when (e is ArgumentException || e is FormatException || e is IndexOutOfRangeException || e is InvalidCastException || e is OverflowException)
         {
             Console.WriteLine("cannot run '" + line + "': " + e.Message);
         }
@@ -93,7 +95,15 @@ public static class Commands
         const BindingFlags flags = BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static;
         FieldInfo field = component.GetType().GetField(memberName, flags)
             ?? throw new ArgumentException(componentName + " has no field " + memberName);
-        field.SetValue(field.IsStatic ? null : component, Convert.ChangeType(value, field.FieldType, CultureInfo.InvariantCulture));
+        object converted = field.FieldType.IsArray ? ArrayOf(value.Split(','), field.FieldType.GetElementType()) : Convert.ChangeType(value, field.FieldType, CultureInfo.InvariantCulture);
+        field.SetValue(field.IsStatic ? null : component, converted);
+    }
+
+    private static Array ArrayOf(string[] words, Type elementType)
+    {
+        Array array = Array.CreateInstance(elementType, words.Length);
+        for (int i = 0; i < words.Length; i++) array.SetValue(Convert.ChangeType(words[i], elementType, CultureInfo.InvariantCulture), i);
+        return array;
     }
 
     private static void Show(GameObject go)
@@ -114,6 +124,7 @@ public static class Commands
         {
             case null: return "null";
             case Mesh m: return m ? m.vertices.Length + " vertices" : "null";
+            case Material m: return m ? m.name + " " + m.color : "null";
             case UnityEngine.Object o: return o ? o.name : "null";
             case float f: return f.ToString("0.###", CultureInfo.InvariantCulture);
             case string s: return "\"" + s + "\"";
