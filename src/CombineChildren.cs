@@ -24,7 +24,7 @@ public class CombineChildren : MonoBehaviour {
 		if (filter.sharedMesh == null) continue;
 		Renderer curRenderer = filter.GetComponent<Renderer>();	
 		
-		if (curRenderer.sharedMaterial == null) continue;
+		if (curRenderer == null || curRenderer.sharedMaterial == null) continue;
 		if (curRenderer.sharedMaterials.Length>1) continue;
 			
 			CombineInstance ci = new CombineInstance();

@@ -22,6 +22,7 @@ public class blackout_display : MonoBehaviour {
         globaltime =0;
 		Color tmpColor = _guiTexture.color;
         tmpColor.a = 1f;
+        _guiTexture.color = tmpColor;
      
 	}
 	

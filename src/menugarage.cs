@@ -237,6 +237,16 @@ public class menugarage : MonoBehaviour {
         return new Color (r, g, b);
     }
 	
+	private void SaveColour(string key, Color colour){
+		PlayerPrefs.SetFloat(key+"_r",colour.r);
+		PlayerPrefs.SetFloat(key+"_g",colour.g);
+		PlayerPrefs.SetFloat(key+"_b",colour.b);
+	}
+	
+	private Color LoadColour(string key){
+		return new Color(PlayerPrefs.GetFloat(key+"_r"),PlayerPrefs.GetFloat(key+"_g"),PlayerPrefs.GetFloat(key+"_b"));
+	}
+	
 	void Start(){
 		
 		if(Application.systemLanguage==SystemLanguage.Russian)
@@ -422,6 +432,19 @@ public class menugarage : MonoBehaviour {
 			car_06_ColorLvl=PlayerPrefs.GetFloat("car_06_ColorLVL");
 		else
 			car_06_ColorLvl=0;
+		
+		if(car_01_ColorLvl>0)
+			car01mat.color=LoadColour("car_01_Color");
+		if(car_02_ColorLvl>0)
+			car02mat.color=LoadColour("car_02_Color");
+		if(car_03_ColorLvl>0)
+			car03mat.color=LoadColour("car_03_Color");
+		if(car_04_ColorLvl>0)
+			car04mat.color=LoadColour("car_04_Color");
+		if(car_05_ColorLvl>0)
+			car05mat.color=LoadColour("car_05_Color");
+		if(car_06_ColorLvl>0)
+			car06mat.color=LoadColour("car_06_Color");
 
 		//-----------------------------------------------
 		
@@ -3453,26 +3476,44 @@ public class menugarage : MonoBehaviour {
 			
 			if(car_selected==1){
 				car01mat.color = RandomColour();
+				car_01_ColorLvl+=1;
+				PlayerPrefs.SetFloat("car_01_ColorLVL",car_01_ColorLvl);
+				SaveColour("car_01_Color",car01mat.color);
 			}
 			
 			if(car_selected==2 && purchased_car02==true){
 				car02mat.color = RandomColour();
+				car_02_ColorLvl+=1;
+				PlayerPrefs.SetFloat("car_02_ColorLVL",car_02_ColorLvl);
+				SaveColour("car_02_Color",car02mat.color);
 			}
 			
 			if(car_selected==3 && purchased_car03==true){
 				car03mat.color = RandomColour();
+				car_03_ColorLvl+=1;
+				PlayerPrefs.SetFloat("car_03_ColorLVL",car_03_ColorLvl);
+				SaveColour("car_03_Color",car03mat.color);
 			}
 			
 			if(car_selected==4 && purchased_car04==true){
 				car04mat.color = RandomColour();
+				car_04_ColorLvl+=1;
+				PlayerPrefs.SetFloat("car_04_ColorLVL",car_04_ColorLvl);
+				SaveColour("car_04_Color",car04mat.color);
 			}
 			
 			if(car_selected==5 && purchased_car05==true){
 				car05mat.color = RandomColour();
+				car_05_ColorLvl+=1;
+				PlayerPrefs.SetFloat("car_05_ColorLVL",car_05_ColorLvl);
+				SaveColour("car_05_Color",car05mat.color);
 			}
 			
 			if(car_selected==6 && purchased_car06==true){
 				car06mat.color = RandomColour();
+				car_06_ColorLvl+=1;
+				PlayerPrefs.SetFloat("car_06_ColorLVL",car_06_ColorLvl);
+				SaveColour("car_06_Color",car06mat.color);
 			}
 
 			money.crystal1-=1;

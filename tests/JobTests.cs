@@ -71,6 +71,9 @@ public class JobTests : GameTest
         Assert.NotEqual(before, paint.color);
         Assert.Equal(0f, money.crystal1);
         Assert.True(PlayerPrefs.HasKey("crystal_save"));
+        Color painted = paint.color;
+        StartCity();
+        Assert.Equal(painted, Get<menugarage>("menugarage").car01mat.color);
     }
 
     [Fact]
@@ -319,7 +322,11 @@ public class JobTests : GameTest
     [Fact]
     public void Effects_GoAfterTheirTimePostFallsMeshesMergeCullDistancesSet()
     {
-        StartCity();
+        Player.Start(2);
+        var collisionOnly = new GameObject("collision mesh");
+        collisionOnly.transform.parent = Find("CombineChildren").transform;
+        collisionOnly.AddComponent<MeshFilter>().sharedMesh = Get<MeshFilter>("part0").sharedMesh;
+        Player.Frame(0.02f);
         Run("frames 9");
         Assert.Null(Find("shot_fire_effect"));
         Assert.NotNull(Find("hit_effect_destroy"));
