@@ -35,7 +35,7 @@ public class RCCEnterExitCamera : MonoBehaviour
         {
             // The label is placed at about 41% of the screen width and 29% of its height (1 −
             // 1/1.7 and 1 − 1/1.4), which on a 1920×1080 screen is roughly x 791, y 309.
-            GUI.Label(new Rect(((float) Screen.width) - (((float) Screen.width) / 1.7f), ((float) Screen.height) - (((float) Screen.height) / 1.4f), 800f, 100f), "Press ''E'' key to Use");
+            GUI.Label(new Rect(Screen.width - (Screen.width / 1.7f), Screen.height - (Screen.height / 1.4f), 800f, 100f), "Press ''E'' key to Use");
         }
     }
 }

@@ -24,7 +24,7 @@ public class moneta : MonoBehaviour
         // The integer Range excludes its upper bound, so the roll is 1 to 98: 1–10 removes the
         // pickup (10 of 98 outcomes), 11–95 shows a coin (85 outcomes), and 96–98 shows a crystal
         // (3 outcomes).
-        this.random_chance = UnityEngine.Random.Range(1, 0x63);
+        this.random_chance = UnityEngine.Random.Range(1, 99);
         if (this.random_chance <= 10f)
         {
             UnityEngine.Object.Destroy(base.gameObject);
@@ -55,7 +55,7 @@ public class moneta : MonoBehaviour
             {
                 // The coin reward is a whole number from 50 to 114, since the upper bound is
                 // excluded.
-                money.money1 += UnityEngine.Random.Range(50, 0x73);
+                money.money1 += UnityEngine.Random.Range(50, 115);
                 PlayerPrefs.SetFloat("money_save", money.money1);
             }
             if (this.crystal_change)
