@@ -34,10 +34,9 @@ public class RCCCameraOrbit : MonoBehaviour
             this.x += (Input.GetAxis("Mouse X") * this.xSpeed) * 0.02f;
             this.y -= (Input.GetAxis("Mouse Y") * this.ySpeed) * 0.02f;
             this.y = ClampAngle(this.y, this.yMinLimit, this.yMaxLimit);
-            Quaternion quaternion = Quaternion.Euler(this.y, this.x, 0f);
-            Vector3 vector = (quaternion * new Vector3(0f, 0f, -this.distance)) + this.target.position;
-            base.transform.rotation = quaternion;
-            base.transform.position = vector;
+            Quaternion rotation = Quaternion.Euler(this.y, this.x, 0f);
+            base.transform.rotation = rotation;
+            base.transform.position = (rotation * new Vector3(0f, 0f, -this.distance)) + this.target.position;
         }
     }
 
